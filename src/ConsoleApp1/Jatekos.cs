@@ -21,29 +21,29 @@ namespace ConsoleApp1
         }
         public static int Osszpontszam(int[] p) 
         {
-            int nsgszam = 0;
+            int nullakSzama = 0;
             foreach (int pont in p)
             {
                 if (pont == 0)
                 {
-                    nsgszam++;
+                    nullakSzama++;
                 }
             }
             Array.Sort(p);
             int osszpontszam = p.Sum();
             int min = p.Min();
-            int masodikHelyezettPontja = p[1];
+            int masodikLegkisebbPont = p[1];
 
-            if (nsgszam == 0)
+            if (nullakSzama == 0)
             {
                 osszpontszam -= min;
-                osszpontszam -= masodikHelyezettPontja;
+                osszpontszam -= masodikLegkisebbPont;
                 osszpontszam += 20;
                 return osszpontszam;
             }
-            else if (nsgszam == 1)
+            else if (nullakSzama == 1)
             {
-                osszpontszam -= masodikHelyezettPontja;
+                osszpontszam -= masodikLegkisebbPont;
                 osszpontszam += 10;
                 return osszpontszam;
             }
